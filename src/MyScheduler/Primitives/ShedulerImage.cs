@@ -1,7 +1,7 @@
 namespace MyScheduler.Primitives {
 	
 	
-	public sealed class ShedulerImage : A8_ImageFrame {
+	public sealed class ShedulerImage : System.Windows.Controls.Image {
 		
 		/// <summary>
 		/// Resting size is 15 by 15, overwriting any size the base class set.
